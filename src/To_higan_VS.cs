@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class To_higan_VS : MonoBehaviour {
+
+	public GameObject umetake;
+	void Start()
+	{		
+	}
+	
+	public void sentaku(){
+		// kettei is not a coroutine, so StartCoroutine by name finds no IEnumerator to run and the
+		// menu swap never happens through this call.
+		StartCoroutine("kettei");
+	}
+	public void kettei()
+	{	
+		SoundManager.Instance.PlaySE(3);		
+		// The new menu is created before the old one is torn down, so the finder call below still
+		// has an object to look up.
+		Instantiate(umetake,new Vector2(0, 0.2f),transform.rotation);	
+		FindObjectOfType<VS_umetake>().destroy ();		
+		Destroy (gameObject);
+	}
+	public void destroy(){		
+		Destroy(gameObject);
+	}
+}

@@ -1,0 +1,60 @@
+using UnityEngine;
+using System.Collections;
+
+public class To_naninani : MonoBehaviour {
+	/// <summary>
+	/// tool marks this entry as the selected one; only a selected entry reacts to Jump.
+	/// </summary>
+	private bool tool ;
+	private SpriteRenderer renderer;
+	public string To_load;
+	// Use this for initialization
+	void Start () {
+		tool=true;
+		renderer=gameObject.GetComponent<SpriteRenderer>();
+	}
+	// Update is called once per frame
+	
+	void Update () {	
+		
+	
+		// Pressing Jump again during the flash starts a second kettei, which plays the sound again
+		// and also loads the scene.
+		if(tool&& Input.GetButtonDown("Jump")){
+		StartCoroutine("kettei");
+
+		}
+	}
+	
+	IEnumerator kettei()
+	{	SoundManager.Instance.PlaySE(3);
+		int i = 1;			
+		// Two passes of grey then white, each 0.1 s, so the level loads about 0.4 s after the
+		// press.
+		while (i < 3) {
+			renderer.material.color = new Color(0.5f, 0.5f, 0.5f, 1.0f);
+			yield return new WaitForSeconds (0.1f);
+			renderer.material.color = new Color(1f, 1f, 1f, 1.0f);
+			yield return new WaitForSeconds (0.1f);	
+			i++;
+		}
+		Application.LoadLevel (To_load);
+		
+		
+	}
+	public void nosentaku(){
+		Debug.Log ("nosentaku");
+		renderer.material.color = new Color(0.5f, 0.5f, 0.5f, 1.0f);
+		tool = false;
+	}
+	public void sentaku()
+	{	Debug.Log ("sentaku");
+		// The cursor sound plays only when the selection moves onto this entry, not on every frame
+		// the stick is held.
+		if(!tool){
+			SoundManager.Instance.PlaySE(1);
+		}		
+		renderer.material.color = new Color(1f, 1f, 1f, 1.0f);
+		tool = true;
+	}
+}

@@ -1,0 +1,61 @@
+using UnityEngine;
+using System.Collections;
+
+public class to_umetakeM : MonoBehaviour
+{
+	public GameObject menu;
+	private bool tool;
+	private SpriteRenderer renderer;
+	
+	void Start ()
+	{
+		// Starts selected, so the jump key works at once.
+		tool = true;		
+		// Every method below reads this field, so calls before Start find it unset.
+		renderer = gameObject.GetComponent<SpriteRenderer>();
+	}   
+	
+	void Update ()
+	{
+		if (tool)
+		{
+            if (Input.GetButtonDown("Jump"))
+			{
+				StartCoroutine("kettei");
+			}           
+		}     
+	}
+	
+	IEnumerator kettei()
+	{		
+		SoundManager.Instance.PlaySE(3);
+		// Two flashes, 0.4 s in all, then mugen_VS is destroyed and the menu opens.
+		for (int i = 1; i < 3; i++)
+		{
+			renderer.material.color = new Color(0.5f, 0.5f, 0.5f, 1.0f);
+			yield return new WaitForSeconds(0.1f);
+			renderer.material.color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
+			yield return new WaitForSeconds(0.1f);
+		}
+		FindObjectOfType<mugen_VS>().destroy();
+		Instantiate(menu, new Vector2(0.0f, 0.2f), transform.rotation);
+	}
+	
+	public void nosentaku()
+	{
+		renderer.material.color = new Color(0.5f, 0.5f, 0.5f, 1.0f);
+		tool = false;
+	}
+	/// <summary>
+	/// The select sound plays only on a change from unselected.
+	/// </summary>
+	public void sentaku()
+	{
+		if (tool == false)
+		{
+			SoundManager.Instance.PlaySE(1);
+		}
+		renderer.material.color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
+		tool = true;
+	}
+}
