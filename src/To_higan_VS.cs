@@ -8,9 +8,7 @@ public class To_higan_VS : MonoBehaviour {
 	}
 	
 	public void sentaku(){
-		// kettei is not a coroutine, so StartCoroutine by name finds no IEnumerator to run and the
-		// menu swap never happens through this call.
-		StartCoroutine("kettei");
+		kettei();
 	}
 	public void kettei()
 	{	

@@ -7,8 +7,7 @@ public class To_higan_mugen : MonoBehaviour {
 	}
 	
 	public void sentaku(){
-		// kettei returns void, so starting it by name as a coroutine does not run its body.
-		StartCoroutine("kettei");
+		kettei();
 	}
 	public void kettei()
 	{	

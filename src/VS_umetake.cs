@@ -2,8 +2,10 @@ using UnityEngine;
 
 public class VS_umetake : MonoBehaviour {
 
+	public GameObject sankaku;
 	// Use this for initialization
 	void Start () {		
+		Instantiate (sankaku, transform.position, transform.rotation);
 	}
 	
 	// Update is called once per frame
