@@ -167,8 +167,8 @@ public static class Program {
 		}
 		GameObject bar = Make("gauge");
 		Make("gauge2", bar);
-		GameObject explosion = Make("explosion", null, true);
 		if (!level.EndsWith("_VS")) {
+			GameObject explosion = Make("explosion", null, true);
 			score.gauge = bar.AddComponent<gauge>();
 			GameObject player = Make("player");
 			player.AddComponent<Spaceship>().explosion = explosion;

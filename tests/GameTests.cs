@@ -17,10 +17,14 @@ public class GameTests {
 
 	// Runs the start on the commands (';' between them) and returns what it printed.
 	static string Play(string commands) {
+		return Output(() => Program.Run(new StringReader(commands.Replace(';', '\n'))));
+	}
+
+	static string Output(Action run) {
 		StringWriter output = new StringWriter();
 		TextWriter was = Console.Out;
 		Console.SetOut(output);
-		try { Program.Run(new StringReader(commands.Replace(';', '\n'))); }
+		try { run(); }
 		finally { Console.SetOut(was); }
 		return output.ToString();
 	}
@@ -33,13 +37,16 @@ public class GameTests {
 		return text.Split('\n').Length - text.Replace(line + "\n", "").Split('\n').Length;
 	}
 
-	[Fact]
-	public void TitleMenuSelectsAndConfirmsWithSoundAndFlash() {
-		string output = Play("left;jump;look");
-		Assert.Contains("hidari\nplay se1\nplay se4\nplay se3\n", output);
-		Assert.Contains("to_config 0.00 0.20 0.50 0.50 0.50 1.00", output);
-		Play("left;jump;wait 30");
-		Assert.Equal(1f, Drawn("to_config").r);
+	[Theory]
+	[InlineData("left", "hidari", "to_config")]
+	[InlineData("right", "migi", "to_ranking")]
+	[InlineData("down", "shita", "to_rule")]
+	public void TitleMenuSelectsAndConfirmsWithSoundAndFlash(string stick, string log, string entry) {
+		string output = Play(stick + ";jump;look");
+		Assert.Contains(log + "\nplay se1\nplay se4\nplay se3\n", output);
+		Assert.Contains(entry + " 0.00 0.20 0.50 0.50 0.50 1.00", output);
+		Play(stick + ";jump;wait 30");
+		Assert.Equal(1f, Drawn(entry).r);
 		Assert.Equal(0.5f, Drawn("to_2").r);
 		Assert.NotNull(GameObject.Find("mugen_other(Clone)"));
 	}
@@ -93,6 +100,18 @@ public class GameTests {
 		Assert.Contains("load take\nplay bgm1", Play(Take + "send haikei Finish"));
 		Assert.Equal(60, Application.targetFrameRate);
 		Assert.Equal(0.3f, Drawn("haikei").r);
+	}
+
+	[Fact]
+	public void HaikeiWithNoFlagPlaysNoMusic() {
+		string output = Output(() => {
+			Program.Run(new StringReader(""));
+			Application.LoadLevel("plain");
+			Engine.Step();
+			Engine.Step();
+		});
+		Assert.Contains("load plain", output);
+		Assert.DoesNotContain("play bgm", output);
 	}
 
 	[Fact]
