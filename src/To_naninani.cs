@@ -18,9 +18,9 @@ public class To_naninani : MonoBehaviour {
 	void Update () {	
 		
 	
-		// Pressing Jump again during the flash starts a second kettei, which plays the sound again
-		// and also loads the scene.
+		// Confirming clears tool, so Jump again during the flash starts no second kettei.
 		if(tool&& Input.GetButtonDown("Jump")){
+		tool = false;
 		StartCoroutine("kettei");
 
 		}

@@ -20,6 +20,7 @@ public class back_to_1 : MonoBehaviour {
 			// Sound 4 plays on the press and sound 3 at the start of kettei, so two sounds
 			// overlap.
 			SoundManager.Instance.PlaySE(4);
+			tool = false;
 			StartCoroutine("kettei");		
 		}
 	}

@@ -18,6 +18,7 @@ public class back_to_2 : MonoBehaviour {
 		if(tool&& Input.GetButtonDown("Jump")){	
 			// The press plays sound 4, then kettei plays sound 3 at once.
 			SoundManager.Instance.PlaySE(4);
+			tool = false;
 			StartCoroutine("kettei");		
 		}
 	}

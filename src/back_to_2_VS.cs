@@ -18,6 +18,7 @@ public class back_to_2_VS : MonoBehaviour {
 		if(tool&& Input.GetButtonDown("Jump")){	
 			// Two sounds play at once: 4 here and 3 inside kettei.
 			SoundManager.Instance.PlaySE(4);
+			tool = false;
 			StartCoroutine("kettei");		
 		}
 	}

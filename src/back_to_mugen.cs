@@ -20,6 +20,7 @@ public class back_to_mugen : MonoBehaviour {
 		
 		
 		if(tool&& Input.GetButtonDown("Jump")){
+			tool = false;
 			StartCoroutine("kettei");
 			
 		}

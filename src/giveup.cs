@@ -15,6 +15,7 @@ public class giveup : MonoBehaviour {
 		
 		if(tool&& Input.GetButtonDown("Jump")){
 			Debug.Log ("giveup");			
+			tool = false;
 			StartCoroutine("kettei");
 
 			}

@@ -21,6 +21,7 @@ public class saikaiVS : MonoBehaviour
 		{
 			if (Input.GetButtonDown("Jump"))
             {
+                tool = false;
                 StartCoroutine("kettei");
             }           
 		}     

@@ -20,6 +20,7 @@ public class to_2 : MonoBehaviour
             if (Input.GetButtonDown("Jump"))
             {
                 SoundManager.Instance.PlaySE(4);
+                tool = false;
                 StartCoroutine("kettei");
             }           
         }     

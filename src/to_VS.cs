@@ -19,6 +19,7 @@ public class to_VS : MonoBehaviour {
 		{
 			if(Input.GetButtonDown("Jump"))
 			{
+				tool = false;
 				StartCoroutine("kettei");
 			}
 		}

@@ -22,6 +22,7 @@ public class to_matsuM : MonoBehaviour
         {
             if(Input.GetButtonDown("Jump"))
 			{
+                tool = false;
                 StartCoroutine("kettei");
 			}
 		}

@@ -21,6 +21,7 @@ public class to_takeM : MonoBehaviour
         {
             if (Input.GetButtonDown("Jump"))
             {
+                tool = false;
                 StartCoroutine("kettei");
             }           
         }     

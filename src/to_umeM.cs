@@ -22,6 +22,7 @@ public class to_umeM : MonoBehaviour
         {
             if(Input.GetButtonDown("Jump"))
 			{
+                tool = false;
                 StartCoroutine("kettei");
 			}
 		}

@@ -69,6 +69,15 @@ public class GameTests {
 		Assert.Null(GameObject.Find("mugen_VS(Clone)"));
 	}
 
+	// A second press during the flash: its kettei can end on the same frame as the first one.
+	[Theory]
+	[InlineData("wait 1;jump;jump", "mugen_VS(Clone)")]
+	[InlineData(Mode + "right;jump;jump", "VS_umetake(Clone)")]
+	public void SecondJumpDuringFlashOpensMenuOnce(string commands, string menu) {
+		Play(commands + ";wait 60");
+		Assert.Single(Engine.Objects(), g => g.name == menu);
+	}
+
 	[Theory]
 	[InlineData("left 0.5", "load ume\nplay bgm0")]
 	[InlineData("up", "load take\nplay bgm1")]
