@@ -3,14 +3,14 @@ using System.Collections;
 
 public class To_naninani : MonoBehaviour {
 	/// <summary>
-	/// tool marks this entry as the selected one; only a selected entry reacts to Jump.
+	/// Only the selected entry reacts to Jump.
 	/// </summary>
-	private bool tool ;
+	private bool selected ;
 	private SpriteRenderer renderer;
 	public string To_load;
 	// Use this for initialization
 	void Start () {
-		tool=true;
+		selected=true;
 		renderer=gameObject.GetComponent<SpriteRenderer>();
 	}
 	// Update is called once per frame
@@ -18,9 +18,9 @@ public class To_naninani : MonoBehaviour {
 	void Update () {	
 		
 	
-		// Confirming clears tool, so Jump again during the flash starts no second kettei.
-		if(tool&& Input.GetButtonDown("Jump")){
-		tool = false;
+		// Confirming unselects the entry, so Jump again during the flash starts no second kettei.
+		if(selected&& Input.GetButtonDown("Jump")){
+		selected = false;
 		StartCoroutine("kettei");
 
 		}
@@ -45,16 +45,16 @@ public class To_naninani : MonoBehaviour {
 	public void nosentaku(){
 		Debug.Log ("nosentaku");
 		renderer.material.color = new Color(0.5f, 0.5f, 0.5f, 1.0f);
-		tool = false;
+		selected = false;
 	}
 	public void sentaku()
 	{	Debug.Log ("sentaku");
 		// The cursor sound plays only when the selection moves onto this entry, not on every frame
 		// the stick is held.
-		if(!tool){
+		if(!selected){
 			SoundManager.Instance.PlaySE(1);
 		}		
 		renderer.material.color = new Color(1f, 1f, 1f, 1.0f);
-		tool = true;
+		selected = true;
 	}
 }

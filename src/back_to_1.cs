@@ -3,24 +3,24 @@ using System.Collections;
 
 public class back_to_1 : MonoBehaviour {
 	public GameObject menu;
-	private bool tool ;
+	private bool selected ;
 	// Use this for initialization
 	void Start () {
 		// Starts greyed and unselected; some other menu script has to call sentaku before Jump
 		// does anything.
 		renderer.material.color =new Color(0.5f,0.5f,0.5f,1.0f);
-		tool = false;
+		selected = false;
 	}
 	// Update is called once per frame
 	
 	void Update () {		
 		
 
-		if(tool&& Input.GetButtonDown("Jump")){	
+		if(selected&& Input.GetButtonDown("Jump")){	
 			// Sound 4 plays on the press and sound 3 at the start of kettei, so two sounds
 			// overlap.
 			SoundManager.Instance.PlaySE(4);
-			tool = false;
+			selected = false;
 			StartCoroutine("kettei");		
 		}
 	}
@@ -47,11 +47,11 @@ public class back_to_1 : MonoBehaviour {
 	}
 	public void nosentaku(){
 		renderer.material.color = new Color(0.5f, 0.5f, 0.5f, 1.0f);
-		tool = false;
+		selected = false;
 	}
 	public void sentaku()
 	{
-		if(!tool){
+		if(!selected){
 			SoundManager.Instance.PlaySE(1);
 
 
@@ -59,6 +59,6 @@ public class back_to_1 : MonoBehaviour {
 
 		renderer.material.color = new Color(1f , 1f, 1f, 1.0f);
 		
-		tool = true;
+		selected = true;
 	}
 }

@@ -3,22 +3,22 @@ using System.Collections;
 
 public class back_to_2 : MonoBehaviour {
 	public GameObject menu;
-	private bool tool ;
+	private bool selected ;
 	// Use this for initialization
 	void Start () {
 		// Begins unselected and greyed, the same as the other back entries.
 		renderer.material.color =new Color(0.5f,0.5f,0.5f,1.0f);
-		tool = false;
+		selected = false;
 	}
 	// Update is called once per frame
 	
 	void Update () {		
 		
 		
-		if(tool&& Input.GetButtonDown("Jump")){	
+		if(selected&& Input.GetButtonDown("Jump")){	
 			// The press plays sound 4, then kettei plays sound 3 at once.
 			SoundManager.Instance.PlaySE(4);
-			tool = false;
+			selected = false;
 			StartCoroutine("kettei");		
 		}
 	}
@@ -44,11 +44,11 @@ public class back_to_2 : MonoBehaviour {
 	}
 	public void nosentaku(){
 		renderer.material.color = new Color(0.5f, 0.5f, 0.5f, 1.0f);
-		tool = false;
+		selected = false;
 	}
 	public void sentaku()
 	{
-		if(!tool){
+		if(!selected){
 			SoundManager.Instance.PlaySE(1);
 
 
@@ -56,6 +56,6 @@ public class back_to_2 : MonoBehaviour {
 
 		renderer.material.color = new Color(1f , 1f, 1f, 1.0f);
 		
-		tool = true;
+		selected = true;
 	}
 }

@@ -3,22 +3,22 @@ using System.Collections;
 
 public class back_to_2_VS : MonoBehaviour {
 	public GameObject menu;
-	private bool tool ;
+	private bool selected ;
 	// Use this for initialization
 	void Start () {
 		// Begins greyed, with no selection and no Jump handling, until sentaku is called.
 		renderer.material.color =new Color(0.5f,0.5f,0.5f,1.0f);
-		tool = false;
+		selected = false;
 	}
 	// Update is called once per frame
 	
 	void Update () {		
 		
 
-		if(tool&& Input.GetButtonDown("Jump")){	
+		if(selected&& Input.GetButtonDown("Jump")){	
 			// Two sounds play at once: 4 here and 3 inside kettei.
 			SoundManager.Instance.PlaySE(4);
-			tool = false;
+			selected = false;
 			StartCoroutine("kettei");		
 		}
 	}
@@ -44,11 +44,11 @@ public class back_to_2_VS : MonoBehaviour {
 	}
 	public void nosentaku(){
 		renderer.material.color = new Color(0.5f, 0.5f, 0.5f, 1.0f);
-		tool = false;
+		selected = false;
 	}
 	public void sentaku()
 	{
-		if(!tool){
+		if(!selected){
 			SoundManager.Instance.PlaySE(1);
 
 
@@ -56,6 +56,6 @@ public class back_to_2_VS : MonoBehaviour {
 
 		renderer.material.color = new Color(1f , 1f, 1f, 1.0f);
 		
-		tool = true;
+		selected = true;
 	}
 }

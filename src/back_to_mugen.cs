@@ -3,12 +3,12 @@ using System.Collections;
 
 public class back_to_mugen : MonoBehaviour {
 	public GameObject menu;
-	private bool tool ;
+	private bool selected ;
 	private SpriteRenderer renderer;
 	// Use this for initialization
 	void Start () {		
 		
-		tool = false;
+		selected = false;
 		// The renderer has to be cached before nosentaku, which uses it to grey the sprite.
 		renderer=gameObject.GetComponent<SpriteRenderer>();
 		// Starts unselected; To_mugen selects it only on a downward input.
@@ -19,8 +19,8 @@ public class back_to_mugen : MonoBehaviour {
 	void Update () {	
 		
 		
-		if(tool&& Input.GetButtonDown("Jump")){
-			tool = false;
+		if(selected&& Input.GetButtonDown("Jump")){
+			selected = false;
 			StartCoroutine("kettei");
 			
 		}
@@ -46,17 +46,17 @@ public class back_to_mugen : MonoBehaviour {
 	}
 	public void nosentaku(){
 		renderer.material.color = new Color(0.5f, 0.5f, 0.5f, 1.0f);
-		tool = false;
+		selected = false;
 	}
 	public void sentaku()
 	{
-		if(!tool){
+		if(!selected){
 			SoundManager.Instance.PlaySE(1);
 			
 			
 		}		
 		renderer.material.color = new Color(1f, 1f, 1f, 1.0f);
-		tool = true;
+		selected = true;
 	}
 
 }

@@ -2,20 +2,20 @@ using UnityEngine;
 using System.Collections;
 
 public class giveup : MonoBehaviour {
-	private bool tool ;
+	private bool selected ;
 		// Use this for initialization
 	void Start () {		
 	// Starts greyed and unselected.
 	renderer.material.color =new Color(0.5f,0.5f,0.5f,1.0f);
-		tool = false;
+		selected = false;
 	}
 		// Update is called once per frame
 	
 	void Update () {		
 		
-		if(tool&& Input.GetButtonDown("Jump")){
+		if(selected&& Input.GetButtonDown("Jump")){
 			Debug.Log ("giveup");			
-			tool = false;
+			selected = false;
 			StartCoroutine("kettei");
 
 			}
@@ -43,16 +43,16 @@ public class giveup : MonoBehaviour {
 	}
 	public void sentaku(){
 		// The cursor sound plays only when the selection moves onto this entry.
-		if(!tool){
+		if(!selected){
 			SoundManager.Instance.PlaySE(1);
 		}		
 		renderer.material.color = new Color(1f, 1f, 1f, 1.0f);
-		tool = true;
+		selected = true;
 
 	}
 	public void nosentaku(){
 		renderer.material.color = new Color(0.5f, 0.5f, 0.5f, 1.0f);
-		tool = false;
+		selected = false;
 		
 	}
 }

@@ -3,7 +3,7 @@ using System.Collections;
 
 public class saikaiVS : MonoBehaviour
 {
-	private bool tool;
+	private bool selected;
 	public GameObject A;
 	public GameObject B;
 	
@@ -12,16 +12,16 @@ public class saikaiVS : MonoBehaviour
 		// Sound 8 plays as soon as this button appears.
 		SoundManager.Instance.PlaySE (8);
 		// Starts selected, so the jump key works at once.
-		tool = true;		
+		selected = true;		
 	}   
 	
 	void Update ()
 	{
-		if (tool)
+		if (selected)
 		{
 			if (Input.GetButtonDown("Jump"))
             {
-                tool = false;
+                selected = false;
                 StartCoroutine("kettei");
             }           
 		}     
@@ -45,7 +45,7 @@ public class saikaiVS : MonoBehaviour
 	public void nosentaku()
 	{
 		renderer.material.color = new Color(0.5f, 0.5f, 0.5f, 1.0f);
-		tool = false;
+		selected = false;
 	}
 
     /// <summary>
@@ -53,11 +53,11 @@ public class saikaiVS : MonoBehaviour
     /// </summary>
     public void sentaku()
     {
-		if (tool == false)
+		if (selected == false)
 		{
 			SoundManager.Instance.PlaySE (1);
 		}
         renderer.material.color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
-		tool = true;
+		selected = true;
     }
 }

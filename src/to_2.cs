@@ -4,23 +4,23 @@ using System.Collections;
 public class to_2 : MonoBehaviour
 {
     public GameObject menu;
-    private bool tool;	
+    private bool selected;	
 	
 	void Start ()
 	{
         // Starts selected, so the jump key works at once.
-        tool = true;		
+        selected = true;		
 	}   
 	
 	void Update ()
 	{
-        if (tool)
+        if (selected)
         {
             // Plays sound 4 on the press; kettei then adds sound 3.
             if (Input.GetButtonDown("Jump"))
             {
                 SoundManager.Instance.PlaySE(4);
-                tool = false;
+                selected = false;
                 StartCoroutine("kettei");
             }           
         }     
@@ -44,18 +44,18 @@ public class to_2 : MonoBehaviour
     public void nosentaku()
     {
         renderer.material.color = new Color(0.5f, 0.5f, 0.5f, 1.0f);
-        tool = false;
+        selected = false;
     }
     /// <summary>
     /// The select sound plays only when changing from unselected, so repeat calls stay silent.
     /// </summary>
     public void sentaku()
     {
-        if (tool == false)
+        if (selected == false)
         {
             SoundManager.Instance.PlaySE(1);
         }
         renderer.material.color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
-        tool = true;
+        selected = true;
     }
 }

@@ -4,22 +4,22 @@ using System.Collections;
 public class to_VS : MonoBehaviour {
 	
 	public GameObject menu;
-	private bool tool;
+	private bool selected;
 	
 	void Start ()
 	{
 		// Starts dimmed and ignores the jump key until sentaku is called.
 		renderer.material.color = new Color(0.5f,0.5f,0.5f,1.0f);
-		tool = false;
+		selected = false;
 	}
 	
 	void Update ()
 	{
-		if (tool)
+		if (selected)
 		{
 			if(Input.GetButtonDown("Jump"))
 			{
-				tool = false;
+				selected = false;
 				StartCoroutine("kettei");
 			}
 		}
@@ -44,18 +44,18 @@ public class to_VS : MonoBehaviour {
 	public void nosentaku()
 	{
 		renderer.material.color = new Color(0.5f,0.5f,0.5f,1.0f);
-		tool = false;
+		selected = false;
 	}
 	/// <summary>
 	/// The select sound plays only on a change from unselected.
 	/// </summary>
 	public void sentaku()
 	{
-		if (tool == false) 
+		if (selected == false) 
 		{
 			SoundManager.Instance.PlaySE (1);
 		}
 		renderer.material.color = new Color(1.0f,1.0f,1.0f,1.0f);
-		tool = true;
+		selected = true;
 	}
 }

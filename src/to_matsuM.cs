@@ -3,7 +3,7 @@ using System.Collections;
 
 public class to_matsuM : MonoBehaviour
 {
-    private bool tool;
+    private bool selected;
     /// <summary>
     /// Scene name loaded once the confirm flash ends.
     /// </summary>
@@ -13,16 +13,16 @@ public class to_matsuM : MonoBehaviour
 	{
         // Starts dimmed and ignores the jump key until sentaku is called.
         renderer.material.color = new Color(0.5f,0.5f,0.5f,1.0f);
-        tool = false;
+        selected = false;
 	}
 	
 	void Update ()
 	{
-        if (tool)
+        if (selected)
         {
             if(Input.GetButtonDown("Jump"))
 			{
-                tool = false;
+                selected = false;
                 StartCoroutine("kettei");
 			}
 		}
@@ -46,18 +46,18 @@ public class to_matsuM : MonoBehaviour
 	public void nosentaku()
 	{
          renderer.material.color = new Color(0.5f,0.5f,0.5f,1.0f);
-        tool = false;
+        selected = false;
     }
     /// <summary>
     /// The select sound plays only on a change from unselected.
     /// </summary>
     public void sentaku()
     {
-        if (tool == false)
+        if (selected == false)
 		{
 			SoundManager.Instance.PlaySE (1);
 		}
          renderer.material.color = new Color(1.0f,1.0f,1.0f,1.0f);
-        tool = true;
+        selected = true;
     }
 }

@@ -3,18 +3,18 @@ using System.Collections;
 
 public class to_rule : MonoBehaviour
 {
-	private bool tool;
+	private bool selected;
 	
 	void Start ()
 	{
 		// Starts dimmed and ignores the jump key until sentaku is called.
 		renderer.material.color = new Color(0.5f,0.5f,0.5f,1.0f);
-		tool = false;
+		selected = false;
 	}
 	
 	void Update ()
 	{
-		if (tool)
+		if (selected)
 		{
 			if(Input.GetButtonDown("Jump"))
             {
@@ -42,18 +42,18 @@ public class to_rule : MonoBehaviour
     public void nosentaku()
     {
         renderer.material.color = new Color(0.5f, 0.5f, 0.5f, 1.0f);
-        tool = false;
+        selected = false;
     }
     /// <summary>
     /// The select sound plays only on a change from unselected, so repeat calls stay silent.
     /// </summary>
     public void sentaku()
     {
-        if (tool == false)
+        if (selected == false)
         {
             SoundManager.Instance.PlaySE(1);
         }
         renderer.material.color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
-        tool = true;
+        selected = true;
     }
 }

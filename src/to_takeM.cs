@@ -3,7 +3,7 @@ using System.Collections;
 
 public class to_takeM : MonoBehaviour
 {
-    private bool tool;
+    private bool selected;
     /// <summary>
     /// Scene name loaded once the confirm flash ends.
     /// </summary>
@@ -12,16 +12,16 @@ public class to_takeM : MonoBehaviour
 	void Start ()
 	{
         // Starts selected, so the jump key works at once.
-        tool = true;		
+        selected = true;		
 	}   
 	
 	void Update ()
 	{
-        if (tool)
+        if (selected)
         {
             if (Input.GetButtonDown("Jump"))
             {
-                tool = false;
+                selected = false;
                 StartCoroutine("kettei");
             }           
         }     
@@ -44,18 +44,18 @@ public class to_takeM : MonoBehaviour
     public void nosentaku()
     {
         renderer.material.color = new Color(0.5f, 0.5f, 0.5f, 1.0f);
-        tool = false;
+        selected = false;
     }
     /// <summary>
     /// The select sound plays only on a change from unselected.
     /// </summary>
     public void sentaku()
     {
-        if (tool == false)
+        if (selected == false)
         {
             SoundManager.Instance.PlaySE(1);
         }
         renderer.material.color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
-        tool = true;
+        selected = true;
     }
 }

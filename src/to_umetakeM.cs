@@ -4,24 +4,24 @@ using System.Collections;
 public class to_umetakeM : MonoBehaviour
 {
 	public GameObject menu;
-	private bool tool;
+	private bool selected;
 	private SpriteRenderer renderer;
 	
 	void Start ()
 	{
 		// Starts selected, so the jump key works at once.
-		tool = true;		
+		selected = true;		
 		// Every method below reads this field, so calls before Start find it unset.
 		renderer = gameObject.GetComponent<SpriteRenderer>();
 	}   
 	
 	void Update ()
 	{
-		if (tool)
+		if (selected)
 		{
             if (Input.GetButtonDown("Jump"))
 			{
-				tool = false;
+				selected = false;
 				StartCoroutine("kettei");
 			}           
 		}     
@@ -45,18 +45,18 @@ public class to_umetakeM : MonoBehaviour
 	public void nosentaku()
 	{
 		renderer.material.color = new Color(0.5f, 0.5f, 0.5f, 1.0f);
-		tool = false;
+		selected = false;
 	}
 	/// <summary>
 	/// The select sound plays only on a change from unselected.
 	/// </summary>
 	public void sentaku()
 	{
-		if (tool == false)
+		if (selected == false)
 		{
 			SoundManager.Instance.PlaySE(1);
 		}
 		renderer.material.color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
-		tool = true;
+		selected = true;
 	}
 }
