@@ -13,7 +13,7 @@ public class gaugeVS : MonoBehaviour {
 	
 	private bool live;
 	private bool changeB;
-	private bool b;
+	private bool spawned;
 	// Use this for initialization
 	void Start () {		
 		t = transform.FindChild("gauge2");
@@ -31,15 +31,15 @@ public class gaugeVS : MonoBehaviour {
 			
 			if(GameObject.Find ("player2B(Clone)")!=null){
 				FindObjectOfType<player4A>().shoton();
-				// Clearing b lets the spawn block run again, if the gauge is still below gaugeMax
+				// Clearing spawned lets the spawn block run again, if the gauge is still below gaugeMax
 				// when it does.
-				b=false;
+				spawned=false;
 			}else if(GameObject.Find ("player2")!=null){
 				FindObjectOfType<player4A>().shoton();
-				b=false;
+				spawned=false;
 			}else if(GameObject.Find ("player2A(Clone)")!=null){
 				FindObjectOfType<player4A>().shoton();
-				b=false;
+				spawned=false;
 			}
 		}
 		if(gaugeNow<gaugeMax)
@@ -52,7 +52,7 @@ public class gaugeVS : MonoBehaviour {
 			if(gaugeNow>gaugeMax -1)
 			{
 				gaugeNow= gaugeMax;
-			}if(gaugeNow>=gaugeMax && !b){	
+			}if(gaugeNow>=gaugeMax && !spawned){	
 				
 				
 				FindObjectOfType<Spawner>().Spawn();
@@ -60,7 +60,7 @@ public class gaugeVS : MonoBehaviour {
 				FindObjectOfType<spawn_player>().spawn();
 				Debug.Log ("spawn");		
 				SoundManager.Instance.PlaySE(8);
-				b=true;
+				spawned=true;
 			}
 			
 		}
