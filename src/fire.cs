@@ -16,8 +16,7 @@ public class fire : MonoBehaviour {
 	{
 		// It moves spd/10 units per frame, so the default is 0.02 a frame, which depends on frame
 		// rate.
-		float s = spd/10; 
-		transform.Translate(Vector3.right *s); 
+		transform.Translate(Vector3.right * (spd/10)); 
 		// Calling this every frame re-arms the timed destroy, so the shot lives about time seconds
 		// from its first frame.
 		Destroy(gameObject,time);

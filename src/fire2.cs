@@ -13,9 +13,8 @@ public class fire2 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		float s = spd/10; 
 		// It flies left at spd/10 per frame, the mirror of fire.
-		transform.Translate(Vector3.left *s); 
+		transform.Translate(Vector3.left * (spd/10)); 
 		Destroy(gameObject,time);
 	}
 	void OnTriggerEnter2D(Collider2D col)

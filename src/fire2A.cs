@@ -14,8 +14,7 @@ public class fire2A : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		float s = spd/10; 
-		transform.Translate(Vector3.left *s); 
+		transform.Translate(Vector3.left * (spd/10)); 
 		Destroy(gameObject,time);
 	}
 	void OnTriggerEnter2D(Collider2D col)

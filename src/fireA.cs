@@ -14,8 +14,7 @@ public class fireA : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		float s = spd/10; 
-		transform.Translate(Vector3.right *s); 
+		transform.Translate(Vector3.right * (spd/10)); 
 		Destroy(gameObject,time);
 	}
 	void OnTriggerEnter2D(Collider2D col)
