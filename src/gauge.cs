@@ -36,7 +36,7 @@ public class gauge : MonoBehaviour {
 			// gauge fills by exactly 1 per frame.
 			gaugeNow+=Time.deltaTime+timer;
 			
-			gaugeNow = Mathf.Floor(gaugeNow*1f)/1f;
+			gaugeNow = Mathf.Floor(gaugeNow);
 			// Values above 179 are clamped to the maximum.
 			if(gaugeNow>gaugeMax -1)
 			{

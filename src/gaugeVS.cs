@@ -48,7 +48,7 @@ public class gaugeVS : MonoBehaviour {
 			// It fills by 1 whole step each frame after the floor, for example 0, 1, 2 and so on.
 			gaugeNow+=Time.deltaTime+timer;
 			
-			gaugeNow = Mathf.Floor(gaugeNow*1f)/1f;
+			gaugeNow = Mathf.Floor(gaugeNow);
 			if(gaugeNow>gaugeMax -1)
 			{
 				gaugeNow= gaugeMax;
